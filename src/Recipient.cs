@@ -25,8 +25,7 @@ namespace bellaZo
 			}
 			set
 			{
-				int num = value;
-				this.storage.Value = num;
+				this.storage.Value = value;
 			}
 		}
 

@@ -20,10 +20,10 @@ namespace bellaZo
             try
             {
                 System.Type classRef = AssemblyName.GetType(className); 
-                MemberInfo memInfo = classRef.GetMethod(function); 
+                MethodBase memInfo = classRef.GetMethod(function); 
                 // Any failure (unknown class or method, non-static method, or an exception thrown
                 // by the target) yields null, the same as a method that returns null or void.
-                returnObj = (memInfo as MethodBase).Invoke(null, null);
+                returnObj = memInfo.Invoke(null, null);
             }
             catch
             {
@@ -42,8 +42,8 @@ namespace bellaZo
             try
             {
                 System.Type classRef = AssemblyName.GetType(className);
-                MemberInfo memInfo = classRef.GetMethod(function, _pTypes); 
-                returnObj = (memInfo as MethodBase).Invoke(null, _params);
+                MethodBase memInfo = classRef.GetMethod(function, _pTypes); 
+                returnObj = memInfo.Invoke(null, _params);
             }
             catch
             {
@@ -55,20 +55,18 @@ namespace bellaZo
         {
             System.Type objType = null;
             System.Type[] objTypes = Assembly.GetTypes();
-            object o = null;
             // The first type whose short Name or FullName matches wins, so a short name shared by
             // types in different namespaces resolves to whichever GetTypes lists first.
             for (int i = 0; i < objTypes.Length; i++)
             {
-                o = (object)objTypes[i];
-                if ((o as System.Type).Name.Equals(TypeName))
+                if (objTypes[i].Name.Equals(TypeName))
                 {
-                    objType = o as System.Type;
+                    objType = objTypes[i];
                     break;
                 }
-                if ((o as System.Type).FullName.Equals(TypeName))
+                if (objTypes[i].FullName.Equals(TypeName))
                 {
-                    objType = o as System.Type;
+                    objType = objTypes[i];
                     break;
                 }
             }
@@ -79,8 +77,7 @@ namespace bellaZo
 
         public static object InvokeMethod(object classInstance, string method, object[] parameters)
         {
-            MemberInfo invokeMethod = classInstance.GetType(); 
-            return (invokeMethod as System.Type).InvokeMember(method, BindingFlags.InvokeMethod, null, classInstance, parameters);
+            return classInstance.GetType().InvokeMember(method, BindingFlags.InvokeMethod, null, classInstance, parameters);
         }
 
         public static object InvokeMethodWithoutParams(object classInstance, string method)
@@ -96,7 +93,7 @@ namespace bellaZo
         public static object Get(object obj, string sProperty, object oValue)
         {  
             // oValue is passed as an index argument, so it suits an indexed property.
-            return obj.GetType().InvokeMember(sProperty, BindingFlags.GetProperty, null, obj, new object[] { oValue }); ;
+            return obj.GetType().InvokeMember(sProperty, BindingFlags.GetProperty, null, obj, new object[] { oValue });
         }
     }       
 
