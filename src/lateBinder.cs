@@ -14,12 +14,12 @@ namespace bellaZo
             return Assembly.LoadFrom(fileName);
         }
 
-        public static object invokeStaticMethodWithoutParams(Assembly AssemblyName, string className, string function)
+        public static object invokeStaticMethodWithoutParams(Assembly assembly, string className, string function)
         {
             object returnObj;
             try
             {
-                System.Type classRef = AssemblyName.GetType(className); 
+                System.Type classRef = assembly.GetType(className); 
                 MethodBase memInfo = classRef.GetMethod(function); 
                 // Any failure (unknown class or method, non-static method, or an exception thrown
                 // by the target) yields null, the same as a method that returns null or void.
@@ -36,12 +36,12 @@ namespace bellaZo
         /// _pTypes picks among overloads; its length and order must match _params, or no method is
         /// found and null is returned.
         /// </summary>
-        public static object invokeStaticMethod(Assembly AssemblyName, string className, string function, object[] _params, System.Type[] _pTypes)
+        public static object invokeStaticMethod(Assembly assembly, string className, string function, object[] _params, System.Type[] _pTypes)
         {
             object returnObj;
             try
             {
-                System.Type classRef = AssemblyName.GetType(className);
+                System.Type classRef = assembly.GetType(className);
                 MethodBase memInfo = classRef.GetMethod(function, _pTypes); 
                 returnObj = memInfo.Invoke(null, _params);
             }
